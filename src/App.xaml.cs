@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using BurningStudioProgress.classes;
 using Common;
@@ -19,12 +20,13 @@ public partial class App : Application
     }
 
     /// <summary>
-    /// The process needs exactly two arguments; without them it exits with code -1.
+    /// The process needs exactly two arguments; without them it exits with code -1. Shutdown would
+    /// still open the StartupUri window, whose Closing then saves under a missing key and throws.
     /// </summary>
     protected override void OnStartup(StartupEventArgs e)
     {
         base.OnStartup(e);
         if (!AppInfo.Instance.ProcessArguments(e.Args))
-            Shutdown(-1);
+            Environment.Exit(-1);
     }
 }
