@@ -69,7 +69,7 @@ public partial class MainWindow : ChromelessWindow
         {
             IValueStore valueStore = new RegistyValueStore(AppInfo.Instance.RegistryKey);
             // Key "x" holds Top and "y" holds Left, matching saveWindowState. Values are scaled by
-            // DpiX / 96, e.g. 20 at 144 DPI gives 30.
+            // DpiX / 96 into the screens' pixels, e.g. 20 at 144 DPI gives 30.
             topValue = (int)(valueStore.ReadInt("x", 20) * dpiScalingFactor);
             leftValue = (int)(valueStore.ReadInt("y", 20) * dpiScalingFactor);
 
@@ -88,8 +88,9 @@ public partial class MainWindow : ChromelessWindow
             leftValue = (int)(20 * dpiScalingFactor);
         }
 
-        Top = topValue;
-        Left = leftValue;
+        // The window itself is placed in unscaled units, as saveWindowState stores them.
+        Top = topValue / dpiScalingFactor;
+        Left = leftValue / dpiScalingFactor;
     }
 
     private void saveWindowState()
