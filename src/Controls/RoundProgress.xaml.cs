@@ -104,14 +104,16 @@ public partial class RoundProgress : UserControl
         var lineSegment = new LineSegment(startPoint, true);
 
         var pieSegment = new ArcSegment(getArcEndPoint(midPoint, height / 2),
-            new(width / 2, height / 2), 0.0, true, SweepDirection.Clockwise, true);
+            new(width / 2, height / 2), 0.0, (startAngleDegree - EndAngleDegree) * progress > 180,
+            SweepDirection.Clockwise, true);
 
         figure.Segments.Add(lineSegment);
         figure.Segments.Add(pieSegment);
 
         path.Figures.Add(figure);
 
-        image.Clip = path;
+        // A full sweep ends where it starts, and such an arc draws nothing, so the whole disc is shown.
+        image.Clip = progress < 1 ? path : new EllipseGeometry(midPoint, width / 2, height / 2);
     }
 
     public ImageSource ProgressImage
