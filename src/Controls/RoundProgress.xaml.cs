@@ -62,9 +62,9 @@ public partial class RoundProgress : UserControl
         return new(v.X * cos - v.Y * sin, v.X * sin + v.Y * cos);
     }
 
-    private Point getStartPoint(Point midPoint, double diameter)
+    private Point getStartPoint(Point midPoint, double radius)
     {
-        var offsetInit = new Vector(diameter, 0);
+        var offsetInit = new Vector(radius, 0);
         var offsetRotated =
             rotateVector(offsetInit, StartAngleDegree * Math.PI / 180);
         // Y is subtracted because screen Y grows downward, so positive angles turn
@@ -72,12 +72,12 @@ public partial class RoundProgress : UserControl
         return new(midPoint.X + offsetRotated.X, midPoint.Y - offsetRotated.Y);
     }
 
-    private Point getArcEndPoint(Point midPoint, double diameter)
+    private Point getArcEndPoint(Point midPoint, double radius)
     {
         // With start 90 and end -270, progress 0.25 gives 90 + (-360 × 0.25) = 0°, the right edge,
         // so the gauge fills clockwise from the top.
         var endAngle = (startAngleDegree + (EndAngleDegree - startAngleDegree) * progress) * Math.PI / 180;
-        var offsetInit = new Vector(diameter, 0);
+        var offsetInit = new Vector(radius, 0);
         var offsetRotated =
             rotateVector(offsetInit, endAngle);
         return new(midPoint.X + offsetRotated.X, midPoint.Y - offsetRotated.Y);
