@@ -1,8 +1,5 @@
 namespace BurningStudioProgress
 {
-    using System;
-
-
     internal static class Codeman
     {
         public static string ProductNumber = "0";

@@ -2,20 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using BurningStudioProgress.classes;
-using BurningStudioProgress.controls;
 using BurningStudioProgress.interfaces;
 
 using Application = System.Windows.Application;
-using HorizontalAlignment = System.Windows.HorizontalAlignment;
-using MessageBox = System.Windows.MessageBox;
 using Screen = System.Windows.Forms.Screen;
-using VerticalAlignment = System.Windows.VerticalAlignment;
 
 namespace BurningStudioProgress;
 

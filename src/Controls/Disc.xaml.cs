@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using BurningStudioProgress.classes;
-using BurningStudioProgress.Controls;
 
 namespace BurningStudioProgress.controls;
 
