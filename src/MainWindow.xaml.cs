@@ -151,9 +151,7 @@ public partial class MainWindow : ChromelessWindow
             // default processing.
             if (msg == Constants.ABEBURNING_MESSAGE + 51)
             {
-                var progressType = (Constants.ProgressType)lParam.ToInt32();
-
-                disc.ProgressType = progressType;
+                disc.ProgressType = (Constants.ProgressType)lParam.ToInt32();
 
                 return IntPtr.Zero;
             }
